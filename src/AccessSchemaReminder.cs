@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+namespace HarfHazinesi
+{
+    internal class AccessSchemaReminder
+    {
+        public AccessSchemaReminder()
+        {
+        }
+    }
+}
