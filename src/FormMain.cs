@@ -44,9 +44,10 @@ namespace HarfHazinesi
         }
         private void FormMain_Resize(object sender, EventArgs e)
         {
-            if (game == null || WindowState == FormWindowState.Minimized || isMaximized() == pastMaximized)
+            bool maximized = isMaximized();
+            if (game == null || WindowState == FormWindowState.Minimized || maximized == pastMaximized)
                 return;
-            pastMaximized = isMaximized();
+            pastMaximized = maximized;
             FormGame oldGame = game;
             if (pastMaximized)
                 game = new FormGame(_username, lblPuan, pnlControl, 80, 80, 36);
