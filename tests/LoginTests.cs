@@ -9,8 +9,7 @@ namespace HarfHazinesi.Tests
         {
             using (Player player = new Player())
             {
-                player.Fill("pw", "kalem");
-                player.Click("btnSignUp");
+                player.SignUp();
                 player.Click("btnSignUp");
                 Assert.Equal(new[] { "İşlem başarılı", "İşlem başarısız" }, player.Captions);
                 Assert.Equal(1, new DataAccessClass().userCheck(player.Username, "pw"));
@@ -23,8 +22,7 @@ namespace HarfHazinesi.Tests
         {
             using (Player player = new Player())
             {
-                player.Fill("pw", "kalem");
-                player.Click("btnSignUp");
+                player.SignUp();
                 player.Fill("wrong", "");
                 player.Click("btnLogin");
                 Assert.Null(player.MainWindow());
@@ -42,8 +40,7 @@ namespace HarfHazinesi.Tests
         {
             using (Player player = new Player())
             {
-                player.Fill("pw", "kalem");
-                player.Click("btnSignUp");
+                player.SignUp();
                 player.Fill("new", "kitap");
                 player.Click("btnReset");
                 Assert.Equal(0, new DataAccessClass().userCheck(player.Username, "new"));

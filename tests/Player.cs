@@ -46,10 +46,14 @@ namespace HarfHazinesi.Tests
         {
             return Application.OpenForms.OfType<FormMain>().LastOrDefault();
         }
-        public FormMain SignUpAndLogIn()
+        public void SignUp()
         {
             Fill("pw", "kalem");
             Click("btnSignUp");
+        }
+        public FormMain SignUpAndLogIn()
+        {
+            SignUp();
             Click("btnLogin");
             return MainWindow();
         }
