@@ -1,6 +1,8 @@
 using System;
 using System.Data.OleDb;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace HarfHazinesi
@@ -16,6 +18,14 @@ namespace HarfHazinesi
         {
             _connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + Application.StartupPath + @"\database\dbUsers.mdb;" + "Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;";
         }
+        // Only a PBKDF2 hash of the password is stored, salted with the username, so that it can be compared in SQL.
+        private static string hashPassword(string username, string password)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, Encoding.UTF8.GetBytes("HarfHazinesi:" + username), 100000, HashAlgorithmName.SHA256))
+            {
+                return Convert.ToBase64String(pbkdf2.GetBytes(32));
+            }
+        }
         public void addNewUser(string username, string password, string favoriteObject)
         {
             try { 
@@ -26,7 +36,7 @@ namespace HarfHazinesi
                     cmd.Connection = connection;
                     cmd.CommandText = "INSERT INTO tblUsers (username, userPassword, favobject, puan) VALUES (P1, P2, P3, P4)";
                     cmd.Parameters.Add(new OleDbParameter("@P1", OleDbType.VarChar)).Value = username;
-                    cmd.Parameters.Add(new OleDbParameter("@P2", OleDbType.VarChar)).Value = password;
+                    cmd.Parameters.Add(new OleDbParameter("@P2", OleDbType.VarChar)).Value = hashPassword(username, password);
                     cmd.Parameters.Add(new OleDbParameter("@P3", OleDbType.VarChar)).Value = favoriteObject;
                     cmd.Parameters.Add(new OleDbParameter("@P4", OleDbType.Integer)).Value = 0;
                     connection.Open();
@@ -102,7 +112,7 @@ namespace HarfHazinesi
                         cmd.Connection = connection;
                         cmd.CommandText = "select count(*) from tblUsers where username = (P1) and userPassword = (P2)";
                         cmd.Parameters.Add(new OleDbParameter("@P1", OleDbType.VarChar)).Value = username;
-                        cmd.Parameters.Add(new OleDbParameter("@P2", OleDbType.VarChar)).Value = password;
+                        cmd.Parameters.Add(new OleDbParameter("@P2", OleDbType.VarChar)).Value = hashPassword(username, password);
                         connection.Open();
                         haveUser = Convert.ToInt32(cmd.ExecuteScalar());
                         connection.Close();
@@ -124,7 +134,7 @@ namespace HarfHazinesi
                     {
                         cmd.Connection = connection;
                         cmd.CommandText = "update tblUsers set userPassword = (P1) where username = (P2)";
-                        cmd.Parameters.Add(new OleDbParameter("@P1", OleDbType.VarChar)).Value = password;
+                        cmd.Parameters.Add(new OleDbParameter("@P1", OleDbType.VarChar)).Value = hashPassword(username, password);
                         cmd.Parameters.Add(new OleDbParameter("@P2", OleDbType.VarChar)).Value = username;
                         connection.Open();
                         cmd.ExecuteNonQuery();

@@ -14,6 +14,7 @@ namespace HarfHazinesi.Tests
                 Assert.Equal(new[] { "İşlem başarılı", "İşlem başarısız" }, player.Captions);
                 Assert.Equal(1, new DataAccessClass().userCheck(player.Username, "pw"));
                 Assert.Equal(1, new DataAccessClass().userExist(player.Username, "kalem"));
+                Assert.NotEqual("pw", player.StoredPassword());
             }
         }
 
@@ -50,6 +51,7 @@ namespace HarfHazinesi.Tests
                 player.Click("btnLogin");
                 Assert.NotNull(player.MainWindow());
                 Assert.Equal(0, new DataAccessClass().userCheck(player.Username, "pw"));
+                Assert.NotEqual("new", player.StoredPassword());
             }
         }
 

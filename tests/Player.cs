@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -50,6 +51,17 @@ namespace HarfHazinesi.Tests
         {
             Fill("pw", "kalem");
             Click("btnSignUp");
+        }
+        // What tblUsers holds as the player's password, read from the SQLite file behind the stand-in.
+        public object StoredPassword()
+        {
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Application.StartupPath + "/database/dbUsers.mdb"))
+            using (SqliteCommand cmd = new SqliteCommand("select userPassword from tblUsers where username = @name", connection))
+            {
+                cmd.Parameters.AddWithValue("@name", Username);
+                connection.Open();
+                return cmd.ExecuteScalar();
+            }
         }
         public FormMain SignUpAndLogIn()
         {
