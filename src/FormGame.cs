@@ -142,7 +142,7 @@ namespace HarfHazinesi
                 }
             }
 
-            Regex r = new Regex("[a-z A-Z ı ü ğ ç ö ş İ Ö Ü Ğ Ş Ç]");
+            Regex r = new Regex("[a-zA-ZıüğçöşİÖÜĞŞÇ]");
             String aChar = e.KeyChar.ToString();
             Match match = r.Match(aChar);
             if (match.Success){
