@@ -105,7 +105,7 @@ namespace HarfHazinesi.Tests
                 showResult.Checked = false;
                 Assert.False(game.Controls["lblSelectedWord"].Visible);
                 Player.Type(game, "k");
-                Assert.Equal("k", game.Controls["btnClone_0_0"].Text);
+                Assert.Equal("k", Tile(game, 0, 0));
             }
         }
 
