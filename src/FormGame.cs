@@ -29,7 +29,7 @@ namespace HarfHazinesi
 
             pastWidth = this.Width;
         }
-        public FormGame(string username,Label lblPuan,Panel pnlControl, int x,int y,int _font)
+        public FormGame(string username,Label lblPuan,Panel pnlControl, int width,int height,int fontSize)
         {
             InitializeComponent();
             _username = username;
@@ -37,9 +37,9 @@ namespace HarfHazinesi
             _pnlControl = pnlControl;
 
             pastWidth = this.Width;
-            this.btnSample.Width = x;
-            this.btnSample.Height = y;
-            this.btnSample.Font = new Font("Georgia", _font, FontStyle.Bold);
+            this.btnSample.Width = width;
+            this.btnSample.Height = height;
+            this.btnSample.Font = new Font("Georgia", fontSize, FontStyle.Bold);
         }
         private void FormGame_Load(object sender, EventArgs e)
         {
@@ -185,16 +185,15 @@ namespace HarfHazinesi
             string wordStr = "";
             for (int i = 0; i < 5; i++)
             {
-                string btnText = Controls[string.Format("btnClone_{0}_{1}", row, i)].Text;
-                wordStr += btnText;
+                wordStr += Controls[string.Format("btnClone_{0}_{1}", row, i)].Text;
             }
             return wordStr;
         }
 
         private void cbShowRes_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox btn = (CheckBox)sender;
-            if (btn.Checked)
+            CheckBox checkBox = (CheckBox)sender;
+            if (checkBox.Checked)
             {
                 lblSelectedWord.Visible = true;
                 _pnlControl.Focus();
