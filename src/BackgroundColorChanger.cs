@@ -30,11 +30,11 @@ namespace HarfHazinesi
             _childForm = childForm;
             _ss = ss;
         }
-        public BackgroundColorChanger(Form mainForm, Form childForm, Panel _pnl)
+        public BackgroundColorChanger(Form mainForm, Form childForm, Panel pnlControl)
         {
             _mainForm = mainForm;
             _childForm = childForm;
-            _cntrl = _pnl;
+            _cntrl = pnlControl;
             classic = false;
         }
 
@@ -176,7 +176,7 @@ namespace HarfHazinesi
                         _childForm.BackColor = Color.FromArgb(pnlR, pnlG, pnlB);
                 } else
                 {
-                    _mainForm.BackColor    =  Color.FromArgb(pnlR, pnlG, pnlB);
+                    _mainForm.BackColor = Color.FromArgb(pnlR, pnlG, pnlB);
                     _childForm.BackColor = Color.FromArgb(pnlR, pnlG, pnlB);
                     _cntrl.BackColor = Color.FromArgb(pnlR, pnlG, pnlB);
                 }

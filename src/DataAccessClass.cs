@@ -150,7 +150,7 @@ namespace HarfHazinesi
         }
         public int userPuan(string username)
         {
-            int pts                      = 0;
+            int pts = 0;
             try
             {
                 using (OleDbConnection connection = new OleDbConnection(_connectionString))
